@@ -38,6 +38,7 @@ namespace UnityEngine
         /// <summary>Starts over as a new run of the game: no objects, no saved data, time zero.</summary>
         public static void Reset()
         {
+            foreach (GameObject gameObject in objects.ToArray()) Remove(gameObject);
             objects.Clear(); behaviours.Clear(); coroutines.Clear(); destroyQueue.Clear(); kept.Clear();
             down.Clear(); held.Clear(); PlayerPrefs.values.Clear();
             Steamworks.SteamUserStats.Clear();
