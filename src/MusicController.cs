@@ -30,6 +30,7 @@ public class MusicController : MonoBehaviour
     }
     public void quitButton()
     {
+        Time.timeScale = 1;
         Application.LoadLevel(0);
     }
     /// <summary>

@@ -208,8 +208,16 @@ public class LevelTests
         Run("enter DeathBlock", "press Escape");
         Assert.Contains("Cannot pause here.", Output);
         Assert.Equal(1f, Time.timeScale);
-        Run("click MusicController.quitButton");
+    }
+
+    [Fact]
+    public void L10_QuitFromThePauseMenuLeavesTheMenuRunning()
+    {
+        Boot("load 3", "press Escape", "click MusicController.quitButton");
         Assert.Equal(0, Engine.ActiveScene);
+        Assert.Equal(1f, Time.timeScale);
+        Run("click MainMenuController.SelectLevelTwo", "click MainMenuController.PlaySelectedLevel", "wait 4.1");
+        Assert.Equal(3, Engine.ActiveScene);
     }
 
     [Fact]
