@@ -109,7 +109,7 @@ public static class Scenes
         GameObject player = At(Make("Player", null, typeof(CharacterController), typeof(AudioSource), typeof(Rigidbody),
             typeof(FirstPersonController), typeof(BlockHandler)), 0, 0, 0, "Player");
         player.GetComponent<Rigidbody>().isKinematic = true;
-        GameObject camera = At(Make("PlayerCamera", player, typeof(PickupCube), typeof(ThrowObject)), 0, 0.8f, 0);
+        GameObject camera = At(Make("PlayerCamera", player, typeof(BoxCollider), typeof(PickupCube), typeof(ThrowObject)), 0, 0.8f, 0);
         Set(camera.GetComponent<ThrowObject>(), "player", player.transform);
         Set(camera.GetComponent<ThrowObject>(), "playerCam", camera.transform);
         GameObject block = At(Make("PhysicsBlock", null, typeof(BoxCollider), typeof(MeshRenderer), typeof(Rigidbody), typeof(PhysicsBlock)), 0, 0.8f, 2.5f, "PhysicsBlock");

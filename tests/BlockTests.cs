@@ -139,6 +139,10 @@ public class BlockTests
         Run("press mouse0", "press E", "wait 0.1");
         Assert.Null(block.transform.parent);
         Assert.True(block.GetComponent<Rigidbody>().velocity.z > 0);
+
+        block.transform.position = new Vector3(0, 0.8f, 2.5f);
+        Run("press mouse0", "enter Coin by PlayerCamera", "wait 0.1");
+        Assert.Null(block.transform.parent);
     }
 
     [Fact]
