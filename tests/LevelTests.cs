@@ -243,6 +243,8 @@ public class LevelTests
         Assert.Equal(1, DeathCounter.totalDeaths);
         Run("enter Coin", "enter DeathBlock", "click ButtonController.RetryButton");
         Assert.Equal(3, Output.Split("[scene] 4").Length - 1);
+        Run("load 1", "enter DeathBlock", "press R", "wait 0.05");
+        Assert.Equal(2, Output.Split("[scene] 1").Length - 1);
         Run("enter Coin", "enter DeathBlock", "press Q");
         Assert.Equal(0, Engine.ActiveScene);
         Assert.Equal(0, DeathCounter.totalDeaths);
