@@ -79,8 +79,7 @@ namespace UnityEngine
         public static void Frame(Action hostEvent = null)
         {
             frame++;
-            Time.unscaledDeltaTime = 1f / 60f;
-            Time.deltaTime = Time.unscaledDeltaTime * Time.timeScale;
+            Time.deltaTime = Time.timeScale / 60f;
             Time.now += Time.deltaTime;
             foreach (Rigidbody body in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<Rigidbody>()).ToArray()) body.Integrate(Time.deltaTime);
             foreach (MonoBehaviour behaviour in behaviours.ToArray())
@@ -228,11 +227,10 @@ namespace UnityEngine
 
         public static float time => (float)now;
         public static float deltaTime { get; internal set; }
-        public static float unscaledDeltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1f;
     }
 
-    public enum KeyCode { None, A, D, E, Q, R, S, W, Space, Escape, LeftShift, UpArrow, DownArrow }
+    public enum KeyCode { A, D, E, Q, R, S, W, Escape, LeftShift, UpArrow, DownArrow }
 
     public static class Input
     {
@@ -244,7 +242,7 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) => Engine.down.Contains("mouse" + button);
     }
 
-    public enum CursorLockMode { None, Locked, Confined }
+    public enum CursorLockMode { None, Locked }
 
     public static class Cursor
     {

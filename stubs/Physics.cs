@@ -28,7 +28,7 @@ namespace UnityEngine
         }
     }
 
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+    public enum ForceMode { Force, Acceleration }
 
     public class Rigidbody : Component
     {
@@ -46,7 +46,7 @@ namespace UnityEngine
 
         public void AddRelativeTorque(Vector3 torque, ForceMode mode = ForceMode.Force) => this.torque = this.torque + Acceleration(transform.rotation * torque, mode);
 
-        Vector3 Acceleration(Vector3 amount, ForceMode mode) => mode == ForceMode.Force || mode == ForceMode.Impulse ? amount / mass : amount;
+        Vector3 Acceleration(Vector3 amount, ForceMode mode) => mode == ForceMode.Force ? amount / mass : amount;
 
         /// <summary>One physics step: the forces of the last frame become speed, the speed motion.</summary>
         internal void Integrate(float deltaTime)
