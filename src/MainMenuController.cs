@@ -280,7 +280,10 @@ public class MainMenuController : UnityEngine.MonoBehaviour
             UnityEngine.PlayerPrefs.SetInt("JustWonDLC", 0);
 
             //Set congratsText
-            if (level21Deaths == 0 && level22Deaths == 0 && level23Deaths == 0 && level24Deaths == 0 && level25Deaths == 0 && level26Deaths == 0 && level27Deaths == 0 && level28Deaths == 0 && level29Deaths == 0 && level30Deaths == 0)
+            if (UnityEngine.PlayerPrefs.GetInt("Level21BestDeath") == 0 && UnityEngine.PlayerPrefs.GetInt("Level22BestDeath") == 0 && UnityEngine.PlayerPrefs.GetInt("Level23BestDeath") == 0 &&
+                UnityEngine.PlayerPrefs.GetInt("Level24BestDeath") == 0 && UnityEngine.PlayerPrefs.GetInt("Level25BestDeath") == 0 && UnityEngine.PlayerPrefs.GetInt("Level26BestDeath") == 0 &&
+                UnityEngine.PlayerPrefs.GetInt("Level27BestDeath") == 0 && UnityEngine.PlayerPrefs.GetInt("Level28BestDeath") == 0 && UnityEngine.PlayerPrefs.GetInt("Level29BestDeath") == 0 &&
+                UnityEngine.PlayerPrefs.GetInt("Level30BestDeath") == 0)
             {
                 congratsTextExpansion.text = "And you've completed each level without dying a single time! You are an absolute legend.";
             }
@@ -380,6 +383,8 @@ public class MainMenuController : UnityEngine.MonoBehaviour
         levelImage.sprite = locked;
         GoldStar.SetActive(false);
         leastDeaths.color = UnityEngine.Color.white;
+        leastDeaths.text = "???";
+        myBestRunTime.text = "???";
 
         //Flash the screen to show that data was reset.
         StartCoroutine(Flash());

@@ -31,6 +31,7 @@ public class MusicController : MonoBehaviour
     public void quitButton()
     {
         Time.timeScale = 1;
+        DeathCounter.totalDeaths = 0;
         Application.LoadLevel(0);
     }
     /// <summary>

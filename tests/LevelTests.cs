@@ -213,9 +213,10 @@ public class LevelTests
     [Fact]
     public void L10_QuitFromThePauseMenuLeavesTheMenuRunning()
     {
-        Boot("load 3", "press Escape", "click MusicController.quitButton");
+        Boot("load 3", "enter DeathBlock", "press R", "press Escape", "click MusicController.quitButton");
         Assert.Equal(0, Engine.ActiveScene);
         Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(0, DeathCounter.totalDeaths);
         Run("click MainMenuController.SelectLevelTwo", "click MainMenuController.PlaySelectedLevel", "wait 4.1");
         Assert.Equal(3, Engine.ActiveScene);
     }

@@ -151,10 +151,14 @@ public class MenuTests
     public void M8_ResetDataWipesProgressButKeepsSettings()
     {
         Boot("click MainMenuController.OptionsButton", "set musicSlider 0.3", "click MusicController.changeMusicVolume");
+        PlayerPrefs.SetInt("SavedLevel1", 1);
+        PlayerPrefs.SetString("Level1BestTime", "00:01");
+        PlayerPrefs.SetInt("Level1BestDeath", 0);
         PlayerPrefs.SetInt("SavedLevel2", 1);
         PlayerPrefs.SetInt("ControllerMode", 0);
-        Run("click MainMenuController.BackButton", "click MainMenuController.PlayButton", "wait 0.1");
+        Run("click MainMenuController.BackButton", "click MainMenuController.PlayButton", "wait 0.1", "click MainMenuController.SelectLevelOne");
         Assert.True(Object("button3unlocked").activeSelf);
+        Assert.Equal("Zero!", Text("leastDeaths"));
 
         Run("click MainMenuController.resetScreen");
         Assert.True(Object("ResetCanvas").activeSelf);
@@ -168,6 +172,8 @@ public class MenuTests
         Assert.True(Object("button3locked").activeSelf);
         Assert.True(Object("resetText").activeSelf);
         Assert.False(Object("FlashUI").activeSelf);
+        Assert.Equal("???", Text("myBestRunTime"));
+        Assert.Equal("???", Text("leastDeaths"));
         Assert.Contains("[sound] resetDataConfirm", Output);
 
         Run("click MainMenuController.BackReset");
@@ -218,13 +224,14 @@ public class MenuTests
         PlayerPrefs.SetInt("JustWonDLC", 1);
         Run("load 0", "wait 0.1");
         Assert.True(Object("congratsUIexpansion").activeSelf);
+        Assert.StartsWith("Stay tuned", Text("congratsTextExpansion"));
     }
 
     [Fact]
-    public void M10_ZeroDeathBestsForLevelsOneToTwentyShowTheLegendText()
+    public void M10_ZeroDeathBestsShowTheLegendText()
     {
         Boot();
-        for (int n = 1; n <= 20; n++)
+        for (int n = 1; n <= 30; n++)
         {
             PlayerPrefs.SetInt("SavedLevel" + n, 1);
             PlayerPrefs.SetInt("Level" + n + "BestDeath", 0);
@@ -233,6 +240,9 @@ public class MenuTests
         Run("load 0", "wait 0.1");
         Assert.StartsWith("And you've completed each level", Text("congratsText"));
         Assert.True(Object("congrats").activeSelf);
+        PlayerPrefs.SetInt("JustWonDLC", 1);
+        Run("load 0", "wait 0.1");
+        Assert.StartsWith("And you've completed each level", Text("congratsTextExpansion"));
     }
 
     [Fact]
