@@ -6,7 +6,9 @@ using System.Linq;
 using System.Reflection;
 using TMPro;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using UnityStandardAssets.Characters.FirstPerson;
 
 /// <summary>
 /// The host's commands: each one is what a player does or looks at. A click, a slider change, a
@@ -21,6 +23,8 @@ public static class Host
         Engine.BuildScene = Scenes.Build;
         Engine.SceneNames = Scenes.Names;
         Engine.LoadScene(0);
+        Engine.Frame();
+        Engine.Flush();
     }
 
     public static void Run(string line)
@@ -47,6 +51,19 @@ public static class Host
     }
 
     static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
+
+    static string Number(float value) => value.ToString(CultureInfo.InvariantCulture);
+
+    /// <summary>The rotation as Euler degrees from 0 to 360, in Unity's order: z, then x, then y.</summary>
+    static Vector3 Euler(Quaternion q)
+    {
+        double x = Math.Asin(Math.Clamp(2 * (q.w * q.x - q.y * q.z), -1, 1));
+        double y = Math.Atan2(2 * (q.x * q.z + q.w * q.y), 1 - 2 * (q.x * q.x + q.y * q.y));
+        double z = Math.Atan2(2 * (q.x * q.y + q.w * q.z), 1 - 2 * (q.x * q.x + q.z * q.z));
+        return new Vector3(Degrees(x), Degrees(y), Degrees(z));
+    }
+
+    static float Degrees(double radians) => (float)((Math.Round(radians * 180 / Math.PI, 2) + 360) % 360);
 
     static void Click(string target)
     {
@@ -96,6 +113,9 @@ public static class Host
                 string shownLooks = Looks(shown);
                 if (shownLooks != null) Engine.Print(shown.name + ": " + shownLooks);
             }
+            GameObject selected = Engine.Objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<EventSystem>())
+                .FirstOrDefault(e => e != null)?.currentSelectedGameObject;
+            if (selected != null) Engine.Print("selected: " + selected.name);
             return;
         }
         GameObject target = Engine.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy) ?? Engine.Objects.FirstOrDefault(o => o.name == name);
@@ -104,10 +124,17 @@ public static class Host
             Engine.Print("no object named " + name);
             return;
         }
-        string state = (target.activeInHierarchy ? "active" : "inactive") + ", tag " + target.tag + ", position " + target.transform.position;
+        string state = (target.activeInHierarchy ? "active" : "inactive") + ", tag " + target.tag + ", position " + target.transform.position
+            + ", rotation " + Euler(target.transform.rotation);
         if (target.GetComponent<BoxCollider>() is BoxCollider box) state += ", size " + box.size + (box.enabled ? "" : " (off)");
-        if (target.GetComponent<Renderer>() is Renderer renderer) state += ", material " + renderer.material.name + (renderer.enabled ? "" : " (hidden)");
-        if (target.GetComponent<Rigidbody>() != null) state += ", rigidbody";
+        if (target.GetComponent<Renderer>() is Renderer renderer) state += ", material " + renderer.material.name
+            + string.Concat(renderer.material.floats.Select(f => " " + f.Key + " " + Number(f.Value))) + (renderer.enabled ? "" : " (hidden)");
+        if (target.GetComponent<Rigidbody>() is Rigidbody body) state += ", rigidbody velocity " + body.velocity + " angular " + body.angularVelocity;
+        if (target.GetComponent<AudioSource>() is AudioSource source) state += ", volume " + Number(source.volume) + (source.mute ? ", muted" : "");
+        if (target.GetComponent<FirstPersonController>() is FirstPersonController player) state += ", walk " + Number(player.m_WalkSpeed)
+            + ", run " + Number(player.m_RunSpeed) + ", jump " + Number(player.m_JumpSpeed) + ", gravity " + Number(player.m_GravityMultiplier)
+            + ", sensitivity " + Number(player.xSensitivity);
+        if (target.GetComponent<MirrorCameraScript>() is MirrorCameraScript mirror) state += ", renders " + mirror.renders;
         string looks = Looks(target);
         Engine.Print(name + ": " + state + (looks == null ? "" : ", " + looks));
     }
@@ -118,9 +145,9 @@ public static class Host
         List<string> parts = new List<string>();
         if (shown.GetComponent<Text>() is Text text) parts.Add(Quote(text.text, text.color));
         if (shown.GetComponent<TextMeshProUGUI>() is TextMeshProUGUI label) parts.Add(Quote(label.text, label.color));
-        if (shown.GetComponent<Slider>() is Slider slider) parts.Add("value " + slider.value.ToString(CultureInfo.InvariantCulture));
+        if (shown.GetComponent<Slider>() is Slider slider) parts.Add("value " + Number(slider.value));
         if (shown.GetComponent<Toggle>() is Toggle toggle) parts.Add(toggle.isOn ? "on" : "off");
-        if (shown.GetComponent<CanvasGroup>() is CanvasGroup group) parts.Add("alpha " + group.alpha.ToString(CultureInfo.InvariantCulture));
+        if (shown.GetComponent<CanvasGroup>() is CanvasGroup group) parts.Add("alpha " + Number(group.alpha));
         if (shown.GetComponent<Image>() is Image image) parts.Add(image.sprite == null ? "image" : "image " + image.sprite.name);
         return parts.Count == 0 ? null : string.Join(", ", parts);
     }

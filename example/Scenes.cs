@@ -10,18 +10,20 @@ using UnityStandardAssets.Characters.FirstPerson;
 /// <summary>
 /// The game's scenes, built in code with the objects and components the scripts look up, as the
 /// engine would load them from the scene files. Scene 0 is the menu, 1 to 31 share one level layout
-/// (the scripts tell the levels apart by build index), 32 holds the store assets' demos.
+/// (the scripts tell the levels apart by build index), 32 holds the store assets' fade and mirror
+/// demos, 33 their wheel demo.
 /// </summary>
 public static class Scenes
 {
     public static readonly string[] Names = new[] { "Menu", "Tutorial" }
-        .Concat(Enumerable.Range(1, 30).Select(n => "Level" + n)).Append("Demo").ToArray();
+        .Concat(Enumerable.Range(1, 30).Select(n => "Level" + n)).Append("Demo").Append("WheelDemo").ToArray();
 
     public static void Build(int index)
     {
         if (index == 0) Menu();
         else if (index <= 31) Level();
-        else Demo();
+        else if (index == 32) Demo();
+        else WheelDemo();
         Fill();
     }
 
@@ -156,9 +158,12 @@ public static class Scenes
         GameObject.Find("DeathBlock").GetComponent<MeshRenderer>().enabled = false;
         GameObject.Find("BreakBlock").AddComponent<BreakBlockDetector>();
         GameObject.Find("Elevator").AddComponent<BlockUpDown>();
-        GameObject gravity = GameObject.Find("GravityBlock");
-        gravity.AddComponent<Animation>();
-        gravity.AddComponent<GravityBlock>();
+        foreach (GameObject gravity in new[] { GameObject.Find("GravityBlock"),
+            At(Make("GravityBlock2", null, typeof(BoxCollider), typeof(MeshRenderer)), x += 3, 0, 0, "GravityBlock") })
+        {
+            gravity.AddComponent<Animation>();
+            gravity.AddComponent<GravityBlock>();
+        }
         GameObject.Find("FadeBlock").AddComponent<FadeHive>().hive = Enumerable.Range(1, 3)
             .Select(n => At(Make("FadeCube" + n, null, typeof(Animation)), x += 3, 0, 0)).ToArray();
         for (int n = 0; n < 12; n++) At(Make("Coin", null, typeof(BoxCollider), typeof(CoinPickup)), x += 3, 0, 0, "Coin");
@@ -187,10 +192,14 @@ public static class Scenes
     static void Demo()
     {
         Set(Make("FadeDemo", null, typeof(FadeControllerDEMO2)).GetComponent<FadeControllerDEMO2>(), "m_scene", "Menu");
+        Mirror(10);
+    }
+
+    static void WheelDemo()
+    {
         GameObject wheel = Make("Wheel", null, typeof(Rigidbody), typeof(MeshRenderer), typeof(ExampleWheelController));
         wheel.GetComponent<ExampleWheelController>().acceleration = 10f;
         wheel.GetComponent<ExampleWheelController>().motionVectorRenderer = wheel.GetComponent<MeshRenderer>();
-        Mirror(10);
     }
 
     /// <summary>

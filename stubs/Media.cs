@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's rendering, audio and animation (UnityEngine.Renderer,
 // MeshRenderer, Material, Shader, Sprite, CanvasGroup, AudioSource, AudioClip, Animation): no
-// picture and no sound; each sound played is printed as "[sound] CLIP VOLUME".
+// picture and no sound; each sound played is printed as "[sound] CLIP VOLUME", each clip as
+// "[animation] OBJECT CLIP".
 using System.Collections.Generic;
 using System.Globalization;
 
@@ -12,15 +13,14 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        readonly Dictionary<int, float> floats = new Dictionary<int, float>();
+        internal readonly Dictionary<string, float> floats = new Dictionary<string, float>();
 
-        public void SetFloat(int nameID, float value) => floats[nameID] = value;
-        public float GetFloat(int nameID) => floats.TryGetValue(nameID, out float value) ? value : 0f;
+        public void SetFloat(int nameID, float value) => floats[Shader.names[nameID]] = value;
     }
 
     public static class Shader
     {
-        static readonly List<string> names = new List<string>();
+        internal static readonly List<string> names = new List<string>();
 
         public static int PropertyToID(string name)
         {
@@ -67,12 +67,11 @@ namespace UnityEngine
     {
         double endsAt = -1;
 
-        public string lastPlayed { get; private set; }
         public bool isPlaying => Time.now < endsAt;
 
         public bool Play(string animation)
         {
-            lastPlayed = animation;
+            Engine.Print("[animation] " + gameObject.name + " " + animation);
             endsAt = Time.now + 1;
             return true;
         }

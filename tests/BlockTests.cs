@@ -44,7 +44,7 @@ public class BlockTests
     public void B2_MovePlatformStartsOnTheFirstEntryOnly()
     {
         Boot("load 2", "enter MovePlatform", "enter MovePlatform");
-        Assert.Equal("MoveFadeCube", Object("FadeCube").GetComponent<Animation>().lastPlayed);
+        Assert.Single(Output.Split('\n'), l => l.StartsWith("[animation] FadeCube MoveFadeCube"));
         Assert.Single(Output.Split('\n'), l => l.StartsWith("[sound] shine"));
     }
 
@@ -176,12 +176,10 @@ public class BlockTests
     [Fact]
     public void D2_WheelSpinsAndItsMotionAmountIsClamped()
     {
-        Boot("load 32", "hold UpArrow", "wait 1");
-        Material material = Object("Wheel").GetComponent<MeshRenderer>().material;
-        int motion = Shader.PropertyToID("_MotionAmount");
-        Assert.Equal(0.1f, material.GetFloat(motion), 2);
-        Run("wait 2");
-        Assert.Equal(0.25f, material.GetFloat(motion));
-        Assert.Equal(32, Engine.ActiveScene);
+        Boot("load 33", "wait 1.5", "hold UpArrow", "wait 1", "show Wheel");
+        Assert.Contains("_MotionAmount 0.098", Output);
+        Run("wait 2", "show Wheel");
+        Assert.Contains("_MotionAmount 0.25, rigidbody velocity (0, 0, 0) angular (-29.83, 0, 0)", Output);
+        Assert.Equal(33, Engine.ActiveScene);
     }
 }

@@ -146,7 +146,7 @@ public class LevelTests
     {
         Boot("load 1", "enter Trigger9");
         Assert.StartsWith("NEVER touch red!", Text("tutorialText"));
-        Assert.Equal("Tutorial", Object("animationUI").GetComponent<Animation>().lastPlayed);
+        Assert.Contains("[animation] animationUI Tutorial", Output);
         Assert.Contains("[sound] tutorialDing", Output);
     }
 
@@ -162,7 +162,7 @@ public class LevelTests
         Assert.Contains("[sound] shatter", Output);
         Run("wait 5");
         Assert.True(block.GetComponent<MeshRenderer>().enabled && block.GetComponent<BoxCollider>().enabled);
-        Assert.Contains("[sound] step 0\n", Output.Replace("\r", ""));
+        Assert.Contains("[sound] step 0.1\n", Output.Replace("\r", ""));
         Assert.Contains("[sound] breakBoxReturn", Output);
     }
 
@@ -170,9 +170,9 @@ public class LevelTests
     public void L8_FadeBlockFadesItsWholeHive()
     {
         Boot("load 22", "enter FadeBlock");
-        Assert.All(Object("FadeBlock").GetComponent<FadeHive>().hive, c => Assert.Equal("CubeFadeIn", c.GetComponent<Animation>().lastPlayed));
         Run("exit FadeBlock");
-        Assert.All(Object("FadeBlock").GetComponent<FadeHive>().hive, c => Assert.Equal("CubeFadeOut", c.GetComponent<Animation>().lastPlayed));
+        foreach (string clip in new[] { "CubeFadeIn", "CubeFadeOut" })
+            Assert.All(new[] { 1, 2, 3 }, n => Assert.Contains("[animation] FadeCube" + n + " " + clip, Output));
     }
 
     [Fact]
@@ -180,6 +180,7 @@ public class LevelTests
     {
         Boot("load 25", "enter GravityBlock", "wait 1");
         Assert.True(Handler.gravityActivated);
+        Assert.Contains("[animation] GravityBlock2 GravityCubeOut", Output);
         Assert.Equal(0f, Controller.m_GravityMultiplier);
         float height = Object("Player").transform.position.y;
         Assert.True(height > 5);

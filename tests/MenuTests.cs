@@ -39,9 +39,9 @@ public class MenuTests
         Assert.Null(The<EventSystem>().currentSelectedGameObject);
 
         PlayerPrefs.SetInt("ControllerMode", 1);
-        Run("click MainMenuController.OptionsButton");
+        Run("click MainMenuController.OptionsButton", "show");
         Assert.True(Object("OptionsCanvas").activeSelf);
-        Assert.Equal(Object("First"), The<EventSystem>().currentSelectedGameObject);
+        Assert.Contains("selected: First", Output);
     }
 
     [Fact]
@@ -218,7 +218,7 @@ public class MenuTests
         Assert.False(Object("congratsUI").activeSelf);
         Run("wait 2");
         Assert.False(Object("congratsUI").activeSelf);
-        Assert.Equal(3, Output.Split("[scene] 0").Length);
+        Assert.Equal(4, Output.Split("[scene] 0").Length);
         Assert.Equal(3, Output.Split("[sound] winningBGMusic").Length);
 
         PlayerPrefs.SetInt("JustWonDLC", 1);
