@@ -175,8 +175,8 @@ public static class Scenes
             Enumerable.Range(1, 3).Select(n => Make("Stick" + n, null, typeof(MeshRenderer))).ToArray();
         SwapBlock swap = At(Make("SwapBlock", null, typeof(BoxCollider), typeof(MeshRenderer), typeof(AudioSource), typeof(Outline),
             typeof(PhysicsBlock), typeof(SwapBlock)), x += 3, 0, 0, "JumpBlock").GetComponent<SwapBlock>();
-        swap.isJump1 = true;
-        swap.isPhysics2 = true;
+        swap.isPhysics1 = true;
+        swap.isJump2 = true;
         swap.GetComponent<PhysicsBlock>().playerCam = camera.transform;
         Make("physicsLight", null);
         Mirror(x += 3);

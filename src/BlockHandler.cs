@@ -889,11 +889,11 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level1CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level1CurrentSeconds", currentSeconds);
                 
-                // A new best time is stored only when the current minutes are no greater than the
-                // best minutes and the current seconds are strictly less than the best seconds.
+                // A new best time is stored only when the current minutes are less than the best
+                // minutes, or equal to them with strictly fewer seconds.
                 // BestTime keeps the timer text as shown at this moment. On a level's first win,
                 // the seeded 999999 values let any finish pass.
-                if (PlayerPrefs.GetFloat("Level1CurrentMinutes") <= PlayerPrefs.GetFloat("Level1BestMinutes") && PlayerPrefs.GetFloat("Level1CurrentSeconds") < PlayerPrefs.GetFloat("Level1BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level1CurrentMinutes") < PlayerPrefs.GetFloat("Level1BestMinutes") || PlayerPrefs.GetFloat("Level1CurrentMinutes") == PlayerPrefs.GetFloat("Level1BestMinutes") && PlayerPrefs.GetFloat("Level1CurrentSeconds") < PlayerPrefs.GetFloat("Level1BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level1BestMinutes", PlayerPrefs.GetFloat("Level1CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level1BestSeconds", PlayerPrefs.GetFloat("Level1CurrentSeconds"));
@@ -950,7 +950,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level2CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level2CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level2CurrentMinutes") <= PlayerPrefs.GetFloat("Level2BestMinutes") && PlayerPrefs.GetFloat("Level2CurrentSeconds") < PlayerPrefs.GetFloat("Level2BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level2CurrentMinutes") < PlayerPrefs.GetFloat("Level2BestMinutes") || PlayerPrefs.GetFloat("Level2CurrentMinutes") == PlayerPrefs.GetFloat("Level2BestMinutes") && PlayerPrefs.GetFloat("Level2CurrentSeconds") < PlayerPrefs.GetFloat("Level2BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level2BestMinutes", PlayerPrefs.GetFloat("Level2CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level2BestSeconds", PlayerPrefs.GetFloat("Level2CurrentSeconds"));
@@ -1001,7 +1001,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level3CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level3CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level3CurrentMinutes") <= PlayerPrefs.GetFloat("Level3BestMinutes") && PlayerPrefs.GetFloat("Level3CurrentSeconds") < PlayerPrefs.GetFloat("Level3BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level3CurrentMinutes") < PlayerPrefs.GetFloat("Level3BestMinutes") || PlayerPrefs.GetFloat("Level3CurrentMinutes") == PlayerPrefs.GetFloat("Level3BestMinutes") && PlayerPrefs.GetFloat("Level3CurrentSeconds") < PlayerPrefs.GetFloat("Level3BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level3BestMinutes", PlayerPrefs.GetFloat("Level3CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level3BestSeconds", PlayerPrefs.GetFloat("Level3CurrentSeconds"));
@@ -1052,7 +1052,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level4CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level4CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level4CurrentMinutes") <= PlayerPrefs.GetFloat("Level4BestMinutes") && PlayerPrefs.GetFloat("Level4CurrentSeconds") < PlayerPrefs.GetFloat("Level4BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level4CurrentMinutes") < PlayerPrefs.GetFloat("Level4BestMinutes") || PlayerPrefs.GetFloat("Level4CurrentMinutes") == PlayerPrefs.GetFloat("Level4BestMinutes") && PlayerPrefs.GetFloat("Level4CurrentSeconds") < PlayerPrefs.GetFloat("Level4BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level4BestMinutes", PlayerPrefs.GetFloat("Level4CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level4BestSeconds", PlayerPrefs.GetFloat("Level4CurrentSeconds"));
@@ -1103,7 +1103,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level5CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level5CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level5CurrentMinutes") <= PlayerPrefs.GetFloat("Level5BestMinutes") && PlayerPrefs.GetFloat("Level5CurrentSeconds") < PlayerPrefs.GetFloat("Level5BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level5CurrentMinutes") < PlayerPrefs.GetFloat("Level5BestMinutes") || PlayerPrefs.GetFloat("Level5CurrentMinutes") == PlayerPrefs.GetFloat("Level5BestMinutes") && PlayerPrefs.GetFloat("Level5CurrentSeconds") < PlayerPrefs.GetFloat("Level5BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level5BestMinutes", PlayerPrefs.GetFloat("Level5CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level5BestSeconds", PlayerPrefs.GetFloat("Level5CurrentSeconds"));
@@ -1154,7 +1154,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level6CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level6CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level6CurrentMinutes") <= PlayerPrefs.GetFloat("Level6BestMinutes") && PlayerPrefs.GetFloat("Level6CurrentSeconds") < PlayerPrefs.GetFloat("Level6BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level6CurrentMinutes") < PlayerPrefs.GetFloat("Level6BestMinutes") || PlayerPrefs.GetFloat("Level6CurrentMinutes") == PlayerPrefs.GetFloat("Level6BestMinutes") && PlayerPrefs.GetFloat("Level6CurrentSeconds") < PlayerPrefs.GetFloat("Level6BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level6BestMinutes", PlayerPrefs.GetFloat("Level6CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level6BestSeconds", PlayerPrefs.GetFloat("Level6CurrentSeconds"));
@@ -1205,7 +1205,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level7CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level7CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level7CurrentMinutes") <= PlayerPrefs.GetFloat("Level7BestMinutes") && PlayerPrefs.GetFloat("Level7CurrentSeconds") < PlayerPrefs.GetFloat("Level7BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level7CurrentMinutes") < PlayerPrefs.GetFloat("Level7BestMinutes") || PlayerPrefs.GetFloat("Level7CurrentMinutes") == PlayerPrefs.GetFloat("Level7BestMinutes") && PlayerPrefs.GetFloat("Level7CurrentSeconds") < PlayerPrefs.GetFloat("Level7BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level7BestMinutes", PlayerPrefs.GetFloat("Level7CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level7BestSeconds", PlayerPrefs.GetFloat("Level7CurrentSeconds"));
@@ -1256,7 +1256,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level8CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level8CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level8CurrentMinutes") <= PlayerPrefs.GetFloat("Level8BestMinutes") && PlayerPrefs.GetFloat("Level8CurrentSeconds") < PlayerPrefs.GetFloat("Level8BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level8CurrentMinutes") < PlayerPrefs.GetFloat("Level8BestMinutes") || PlayerPrefs.GetFloat("Level8CurrentMinutes") == PlayerPrefs.GetFloat("Level8BestMinutes") && PlayerPrefs.GetFloat("Level8CurrentSeconds") < PlayerPrefs.GetFloat("Level8BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level8BestMinutes", PlayerPrefs.GetFloat("Level8CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level8BestSeconds", PlayerPrefs.GetFloat("Level8CurrentSeconds"));
@@ -1307,7 +1307,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level9CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level9CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level9CurrentMinutes") <= PlayerPrefs.GetFloat("Level9BestMinutes") && PlayerPrefs.GetFloat("Level9CurrentSeconds") < PlayerPrefs.GetFloat("Level9BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level9CurrentMinutes") < PlayerPrefs.GetFloat("Level9BestMinutes") || PlayerPrefs.GetFloat("Level9CurrentMinutes") == PlayerPrefs.GetFloat("Level9BestMinutes") && PlayerPrefs.GetFloat("Level9CurrentSeconds") < PlayerPrefs.GetFloat("Level9BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level9BestMinutes", PlayerPrefs.GetFloat("Level9CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level9BestSeconds", PlayerPrefs.GetFloat("Level9CurrentSeconds"));
@@ -1358,7 +1358,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level10CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level10CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level10CurrentMinutes") <= PlayerPrefs.GetFloat("Level10BestMinutes") && PlayerPrefs.GetFloat("Level10CurrentSeconds") < PlayerPrefs.GetFloat("Level10BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level10CurrentMinutes") < PlayerPrefs.GetFloat("Level10BestMinutes") || PlayerPrefs.GetFloat("Level10CurrentMinutes") == PlayerPrefs.GetFloat("Level10BestMinutes") && PlayerPrefs.GetFloat("Level10CurrentSeconds") < PlayerPrefs.GetFloat("Level10BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level10BestMinutes", PlayerPrefs.GetFloat("Level10CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level10BestSeconds", PlayerPrefs.GetFloat("Level10CurrentSeconds"));
@@ -1409,7 +1409,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level11CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level11CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level11CurrentMinutes") <= PlayerPrefs.GetFloat("Level11BestMinutes") && PlayerPrefs.GetFloat("Level11CurrentSeconds") < PlayerPrefs.GetFloat("Level11BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level11CurrentMinutes") < PlayerPrefs.GetFloat("Level11BestMinutes") || PlayerPrefs.GetFloat("Level11CurrentMinutes") == PlayerPrefs.GetFloat("Level11BestMinutes") && PlayerPrefs.GetFloat("Level11CurrentSeconds") < PlayerPrefs.GetFloat("Level11BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level11BestMinutes", PlayerPrefs.GetFloat("Level11CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level11BestSeconds", PlayerPrefs.GetFloat("Level11CurrentSeconds"));
@@ -1460,7 +1460,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level12CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level12CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level12CurrentMinutes") <= PlayerPrefs.GetFloat("Level12BestMinutes") && PlayerPrefs.GetFloat("Level12CurrentSeconds") < PlayerPrefs.GetFloat("Level12BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level12CurrentMinutes") < PlayerPrefs.GetFloat("Level12BestMinutes") || PlayerPrefs.GetFloat("Level12CurrentMinutes") == PlayerPrefs.GetFloat("Level12BestMinutes") && PlayerPrefs.GetFloat("Level12CurrentSeconds") < PlayerPrefs.GetFloat("Level12BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level12BestMinutes", PlayerPrefs.GetFloat("Level12CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level12BestSeconds", PlayerPrefs.GetFloat("Level12CurrentSeconds"));
@@ -1511,7 +1511,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level13CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level13CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level13CurrentMinutes") <= PlayerPrefs.GetFloat("Level13BestMinutes") && PlayerPrefs.GetFloat("Level13CurrentSeconds") < PlayerPrefs.GetFloat("Level13BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level13CurrentMinutes") < PlayerPrefs.GetFloat("Level13BestMinutes") || PlayerPrefs.GetFloat("Level13CurrentMinutes") == PlayerPrefs.GetFloat("Level13BestMinutes") && PlayerPrefs.GetFloat("Level13CurrentSeconds") < PlayerPrefs.GetFloat("Level13BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level13BestMinutes", PlayerPrefs.GetFloat("Level13CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level13BestSeconds", PlayerPrefs.GetFloat("Level13CurrentSeconds"));
@@ -1562,7 +1562,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level14CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level14CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level14CurrentMinutes") <= PlayerPrefs.GetFloat("Level14BestMinutes") && PlayerPrefs.GetFloat("Level14CurrentSeconds") < PlayerPrefs.GetFloat("Level14BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level14CurrentMinutes") < PlayerPrefs.GetFloat("Level14BestMinutes") || PlayerPrefs.GetFloat("Level14CurrentMinutes") == PlayerPrefs.GetFloat("Level14BestMinutes") && PlayerPrefs.GetFloat("Level14CurrentSeconds") < PlayerPrefs.GetFloat("Level14BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level14BestMinutes", PlayerPrefs.GetFloat("Level14CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level14BestSeconds", PlayerPrefs.GetFloat("Level14CurrentSeconds"));
@@ -1613,7 +1613,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level15CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level15CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level15CurrentMinutes") <= PlayerPrefs.GetFloat("Level15BestMinutes") && PlayerPrefs.GetFloat("Level15CurrentSeconds") < PlayerPrefs.GetFloat("Level15BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level15CurrentMinutes") < PlayerPrefs.GetFloat("Level15BestMinutes") || PlayerPrefs.GetFloat("Level15CurrentMinutes") == PlayerPrefs.GetFloat("Level15BestMinutes") && PlayerPrefs.GetFloat("Level15CurrentSeconds") < PlayerPrefs.GetFloat("Level15BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level15BestMinutes", PlayerPrefs.GetFloat("Level15CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level15BestSeconds", PlayerPrefs.GetFloat("Level15CurrentSeconds"));
@@ -1664,7 +1664,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level16CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level16CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level16CurrentMinutes") <= PlayerPrefs.GetFloat("Level16BestMinutes") && PlayerPrefs.GetFloat("Level16CurrentSeconds") < PlayerPrefs.GetFloat("Level16BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level16CurrentMinutes") < PlayerPrefs.GetFloat("Level16BestMinutes") || PlayerPrefs.GetFloat("Level16CurrentMinutes") == PlayerPrefs.GetFloat("Level16BestMinutes") && PlayerPrefs.GetFloat("Level16CurrentSeconds") < PlayerPrefs.GetFloat("Level16BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level16BestMinutes", PlayerPrefs.GetFloat("Level16CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level16BestSeconds", PlayerPrefs.GetFloat("Level16CurrentSeconds"));
@@ -1715,7 +1715,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level17CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level17CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level17CurrentMinutes") <= PlayerPrefs.GetFloat("Level17BestMinutes") && PlayerPrefs.GetFloat("Level17CurrentSeconds") < PlayerPrefs.GetFloat("Level17BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level17CurrentMinutes") < PlayerPrefs.GetFloat("Level17BestMinutes") || PlayerPrefs.GetFloat("Level17CurrentMinutes") == PlayerPrefs.GetFloat("Level17BestMinutes") && PlayerPrefs.GetFloat("Level17CurrentSeconds") < PlayerPrefs.GetFloat("Level17BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level17BestMinutes", PlayerPrefs.GetFloat("Level17CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level17BestSeconds", PlayerPrefs.GetFloat("Level17CurrentSeconds"));
@@ -1766,7 +1766,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level18CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level18CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level18CurrentMinutes") <= PlayerPrefs.GetFloat("Level18BestMinutes") && PlayerPrefs.GetFloat("Level18CurrentSeconds") < PlayerPrefs.GetFloat("Level18BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level18CurrentMinutes") < PlayerPrefs.GetFloat("Level18BestMinutes") || PlayerPrefs.GetFloat("Level18CurrentMinutes") == PlayerPrefs.GetFloat("Level18BestMinutes") && PlayerPrefs.GetFloat("Level18CurrentSeconds") < PlayerPrefs.GetFloat("Level18BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level18BestMinutes", PlayerPrefs.GetFloat("Level18CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level18BestSeconds", PlayerPrefs.GetFloat("Level18CurrentSeconds"));
@@ -1817,7 +1817,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level19CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level19CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level19CurrentMinutes") <= PlayerPrefs.GetFloat("Level19BestMinutes") && PlayerPrefs.GetFloat("Level19CurrentSeconds") < PlayerPrefs.GetFloat("Level19BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level19CurrentMinutes") < PlayerPrefs.GetFloat("Level19BestMinutes") || PlayerPrefs.GetFloat("Level19CurrentMinutes") == PlayerPrefs.GetFloat("Level19BestMinutes") && PlayerPrefs.GetFloat("Level19CurrentSeconds") < PlayerPrefs.GetFloat("Level19BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level19BestMinutes", PlayerPrefs.GetFloat("Level19CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level19BestSeconds", PlayerPrefs.GetFloat("Level19CurrentSeconds"));
@@ -1871,7 +1871,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level20CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level20CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level20CurrentMinutes") <= PlayerPrefs.GetFloat("Level20BestMinutes") && PlayerPrefs.GetFloat("Level20CurrentSeconds") < PlayerPrefs.GetFloat("Level20BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level20CurrentMinutes") < PlayerPrefs.GetFloat("Level20BestMinutes") || PlayerPrefs.GetFloat("Level20CurrentMinutes") == PlayerPrefs.GetFloat("Level20BestMinutes") && PlayerPrefs.GetFloat("Level20CurrentSeconds") < PlayerPrefs.GetFloat("Level20BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level20BestMinutes", PlayerPrefs.GetFloat("Level20CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level20BestSeconds", PlayerPrefs.GetFloat("Level20CurrentSeconds"));
@@ -1923,7 +1923,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level21CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level21CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level21CurrentMinutes") <= PlayerPrefs.GetFloat("Level21BestMinutes") && PlayerPrefs.GetFloat("Level21CurrentSeconds") < PlayerPrefs.GetFloat("Level21BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level21CurrentMinutes") < PlayerPrefs.GetFloat("Level21BestMinutes") || PlayerPrefs.GetFloat("Level21CurrentMinutes") == PlayerPrefs.GetFloat("Level21BestMinutes") && PlayerPrefs.GetFloat("Level21CurrentSeconds") < PlayerPrefs.GetFloat("Level21BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level21BestMinutes", PlayerPrefs.GetFloat("Level21CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level21BestSeconds", PlayerPrefs.GetFloat("Level21CurrentSeconds"));
@@ -1979,7 +1979,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level22CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level22CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level22CurrentMinutes") <= PlayerPrefs.GetFloat("Level22BestMinutes") && PlayerPrefs.GetFloat("Level22CurrentSeconds") < PlayerPrefs.GetFloat("Level22BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level22CurrentMinutes") < PlayerPrefs.GetFloat("Level22BestMinutes") || PlayerPrefs.GetFloat("Level22CurrentMinutes") == PlayerPrefs.GetFloat("Level22BestMinutes") && PlayerPrefs.GetFloat("Level22CurrentSeconds") < PlayerPrefs.GetFloat("Level22BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level22BestMinutes", PlayerPrefs.GetFloat("Level22CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level22BestSeconds", PlayerPrefs.GetFloat("Level22CurrentSeconds"));
@@ -2031,7 +2031,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level23CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level23CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level23CurrentMinutes") <= PlayerPrefs.GetFloat("Level23BestMinutes") && PlayerPrefs.GetFloat("Level23CurrentSeconds") < PlayerPrefs.GetFloat("Level23BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level23CurrentMinutes") < PlayerPrefs.GetFloat("Level23BestMinutes") || PlayerPrefs.GetFloat("Level23CurrentMinutes") == PlayerPrefs.GetFloat("Level23BestMinutes") && PlayerPrefs.GetFloat("Level23CurrentSeconds") < PlayerPrefs.GetFloat("Level23BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level23BestMinutes", PlayerPrefs.GetFloat("Level23CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level23BestSeconds", PlayerPrefs.GetFloat("Level23CurrentSeconds"));
@@ -2083,7 +2083,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level24CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level24CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level24CurrentMinutes") <= PlayerPrefs.GetFloat("Level24BestMinutes") && PlayerPrefs.GetFloat("Level24CurrentSeconds") < PlayerPrefs.GetFloat("Level24BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level24CurrentMinutes") < PlayerPrefs.GetFloat("Level24BestMinutes") || PlayerPrefs.GetFloat("Level24CurrentMinutes") == PlayerPrefs.GetFloat("Level24BestMinutes") && PlayerPrefs.GetFloat("Level24CurrentSeconds") < PlayerPrefs.GetFloat("Level24BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level24BestMinutes", PlayerPrefs.GetFloat("Level24CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level24BestSeconds", PlayerPrefs.GetFloat("Level24CurrentSeconds"));
@@ -2135,7 +2135,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level25CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level25CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level25CurrentMinutes") <= PlayerPrefs.GetFloat("Level25BestMinutes") && PlayerPrefs.GetFloat("Level25CurrentSeconds") < PlayerPrefs.GetFloat("Level25BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level25CurrentMinutes") < PlayerPrefs.GetFloat("Level25BestMinutes") || PlayerPrefs.GetFloat("Level25CurrentMinutes") == PlayerPrefs.GetFloat("Level25BestMinutes") && PlayerPrefs.GetFloat("Level25CurrentSeconds") < PlayerPrefs.GetFloat("Level25BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level25BestMinutes", PlayerPrefs.GetFloat("Level25CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level25BestSeconds", PlayerPrefs.GetFloat("Level25CurrentSeconds"));
@@ -2187,7 +2187,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level26CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level26CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level26CurrentMinutes") <= PlayerPrefs.GetFloat("Level26BestMinutes") && PlayerPrefs.GetFloat("Level26CurrentSeconds") < PlayerPrefs.GetFloat("Level26BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level26CurrentMinutes") < PlayerPrefs.GetFloat("Level26BestMinutes") || PlayerPrefs.GetFloat("Level26CurrentMinutes") == PlayerPrefs.GetFloat("Level26BestMinutes") && PlayerPrefs.GetFloat("Level26CurrentSeconds") < PlayerPrefs.GetFloat("Level26BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level26BestMinutes", PlayerPrefs.GetFloat("Level26CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level26BestSeconds", PlayerPrefs.GetFloat("Level26CurrentSeconds"));
@@ -2239,7 +2239,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level27CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level27CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level27CurrentMinutes") <= PlayerPrefs.GetFloat("Level27BestMinutes") && PlayerPrefs.GetFloat("Level27CurrentSeconds") < PlayerPrefs.GetFloat("Level27BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level27CurrentMinutes") < PlayerPrefs.GetFloat("Level27BestMinutes") || PlayerPrefs.GetFloat("Level27CurrentMinutes") == PlayerPrefs.GetFloat("Level27BestMinutes") && PlayerPrefs.GetFloat("Level27CurrentSeconds") < PlayerPrefs.GetFloat("Level27BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level27BestMinutes", PlayerPrefs.GetFloat("Level27CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level27BestSeconds", PlayerPrefs.GetFloat("Level27CurrentSeconds"));
@@ -2291,7 +2291,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level28CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level28CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level28CurrentMinutes") <= PlayerPrefs.GetFloat("Level28BestMinutes") && PlayerPrefs.GetFloat("Level28CurrentSeconds") < PlayerPrefs.GetFloat("Level28BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level28CurrentMinutes") < PlayerPrefs.GetFloat("Level28BestMinutes") || PlayerPrefs.GetFloat("Level28CurrentMinutes") == PlayerPrefs.GetFloat("Level28BestMinutes") && PlayerPrefs.GetFloat("Level28CurrentSeconds") < PlayerPrefs.GetFloat("Level28BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level28BestMinutes", PlayerPrefs.GetFloat("Level28CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level28BestSeconds", PlayerPrefs.GetFloat("Level28CurrentSeconds"));
@@ -2343,7 +2343,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level29CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level29CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level29CurrentMinutes") <= PlayerPrefs.GetFloat("Level29BestMinutes") && PlayerPrefs.GetFloat("Level29CurrentSeconds") < PlayerPrefs.GetFloat("Level29BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level29CurrentMinutes") < PlayerPrefs.GetFloat("Level29BestMinutes") || PlayerPrefs.GetFloat("Level29CurrentMinutes") == PlayerPrefs.GetFloat("Level29BestMinutes") && PlayerPrefs.GetFloat("Level29CurrentSeconds") < PlayerPrefs.GetFloat("Level29BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level29BestMinutes", PlayerPrefs.GetFloat("Level29CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level29BestSeconds", PlayerPrefs.GetFloat("Level29CurrentSeconds"));
@@ -2395,7 +2395,7 @@ public class BlockHandler : MonoBehaviour
                 PlayerPrefs.SetFloat("Level30CurrentMinutes", currentMinutes);
                 PlayerPrefs.SetFloat("Level30CurrentSeconds", currentSeconds);
                 
-                if (PlayerPrefs.GetFloat("Level30CurrentMinutes") <= PlayerPrefs.GetFloat("Level30BestMinutes") && PlayerPrefs.GetFloat("Level30CurrentSeconds") < PlayerPrefs.GetFloat("Level30BestSeconds"))
+                if (PlayerPrefs.GetFloat("Level30CurrentMinutes") < PlayerPrefs.GetFloat("Level30BestMinutes") || PlayerPrefs.GetFloat("Level30CurrentMinutes") == PlayerPrefs.GetFloat("Level30BestMinutes") && PlayerPrefs.GetFloat("Level30CurrentSeconds") < PlayerPrefs.GetFloat("Level30BestSeconds"))
                 {
                     PlayerPrefs.SetFloat("Level30BestMinutes", PlayerPrefs.GetFloat("Level30CurrentMinutes"));
                     PlayerPrefs.SetFloat("Level30BestSeconds", PlayerPrefs.GetFloat("Level30CurrentSeconds"));
@@ -2444,7 +2444,8 @@ public class BlockHandler : MonoBehaviour
     }
     /// <summary>
     /// Button handler that leaves the pause menu. It restores timeScale to 1 so time, the timer and
-    /// coroutines run again, and re-enables the controller. The cursor is left unlocked here.
+    /// coroutines run again, and re-enables the controller. The cursor is locked again, as on the
+    /// Escape unpause.
     /// </summary>
     public void resumeGame()
     {
@@ -2453,7 +2454,7 @@ public class BlockHandler : MonoBehaviour
         paused = false;
         Cursor.visible = false;
         player.enabled = true;
-        Cursor.lockState = CursorLockMode.None;
+        Cursor.lockState = CursorLockMode.Locked;
         mainUI.SetActive(true);
         pauseUI.SetActive(false);
     }
@@ -2543,14 +2544,14 @@ public class BlockHandler : MonoBehaviour
         deathUI_totalDeaths.text = "Total deaths: " + DeathCounter.totalDeaths;
 
         // Timer text as mm:ss. Example: t = 125.4 s gives minutes 125 / 60 = 2 → "02" and seconds
-        // 125.4 % 60 = 5.4 → "05", so "02:05".
+        // 125 % 60 = 5 → "05", so "02:05".
         if (timerStop == false){
             float t = Time.time - startTime;
 
-            // The int cast makes the division whole minutes. seconds keeps its fraction, and
-            // ToString("00") rounds it for display only.
+            // The int cast makes the division whole minutes and the shown seconds whole seconds;
+            // currentSeconds keeps its fraction.
             string minutes = ((int)t / 60).ToString("00");
-            string seconds = (t % 60).ToString("00");
+            string seconds = ((int)t % 60).ToString("00");
 
             currentMinutes = ((int)t / 60);
             currentSeconds = (t % 60);

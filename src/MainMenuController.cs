@@ -231,7 +231,8 @@ public class MainMenuController : UnityEngine.MonoBehaviour
         {
             backgroundMusic.Stop();
             backgroundMusic.loop = true;
-            backgroundMusic.PlayOneShot(winningBGMusic);
+            backgroundMusic.clip = winningBGMusic;
+            backgroundMusic.Play();
         }
 
         selectedLevel = "Select a level to play!";
@@ -242,7 +243,8 @@ public class MainMenuController : UnityEngine.MonoBehaviour
         {
             backgroundMusic.Stop();
             backgroundMusic.loop = true;
-            backgroundMusic.PlayOneShot(winningBGMusic);
+            backgroundMusic.clip = winningBGMusic;
+            backgroundMusic.Play();
 
             congratsUI.SetActive(true);
             MainCanvas.SetActive(false);
@@ -273,7 +275,8 @@ public class MainMenuController : UnityEngine.MonoBehaviour
         {
             backgroundMusic.Stop();
             backgroundMusic.loop = true;
-            backgroundMusic.PlayOneShot(winningBGMusic);
+            backgroundMusic.clip = winningBGMusic;
+            backgroundMusic.Play();
 
             congratsUIexpansion.SetActive(true);
             MainCanvas.SetActive(false);

@@ -204,8 +204,8 @@ public class SwapBlock : MonoBehaviour
             GetComponent<MeshRenderer>().material = physics;
             transform.tag = "PhysicsBlock";
             GetComponent<BoxCollider>().size = new Vector3(1f, 1f, 1f);
-            // A physics block becomes a free 1x1x1 body with a light; the next pass removes the
-            // Rigidbody again.
+            // A physics block becomes a free 1x1x1 body with a light; the switch to phase two
+            // removes the Rigidbody again.
             gameObject.AddComponent<Rigidbody>();
             physicsLight.SetActive(true);
         }
@@ -228,6 +228,14 @@ public class SwapBlock : MonoBehaviour
         }
         GetComponent<MeshRenderer>().enabled = true;
         GetComponent<Outline>().enabled = false;
+        // As at the start of each pass, a physics phase's body and light go, and a carried cube is
+        // dropped before the block changes type.
+        Destroy(GetComponent<Rigidbody>());
+        physicsLight.SetActive(false);
+        if (GetComponent<PhysicsBlock>().isCarrying)
+        {
+            GetComponent<PhysicsBlock>().Drop(pickupCube.hit);
+        }
         GetComponent<BoxCollider>().enabled = false;
         GetComponent<AudioSource>().PlayOneShot(change, PlayerPrefs.GetFloat("EffectVolume"));
 

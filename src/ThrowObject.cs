@@ -8,6 +8,7 @@ public class ThrowObject : MonoBehaviour {
     bool hasPlayer = false;
     bool beingCarried = false;
     bool touched;
+    Transform carried;
     public float throwForce = 10f;
     public float hitDistance;
 
@@ -19,7 +20,7 @@ public class ThrowObject : MonoBehaviour {
     {
         RaycastHit hit;
         // hit is a local here, so when the ray misses it is empty while hitDistance keeps its old
-        // value.
+        // value; the pickup needs a hit in this frame.
         if (Physics.Raycast (transform.position, transform.forward, out hit, 100f)) 
         {
             Debug.DrawRay(transform.position, transform.TransformDirection(Vector3.forward) * hit.distance, Color.yellow);
@@ -27,10 +28,11 @@ public class ThrowObject : MonoBehaviour {
             hitDistance = hit.distance;
         }
         // The pickup matches on the object's name, not its tag, and only reaches up to 11 units.
-        if (Input.GetMouseButtonDown(0) && !beingCarried && hitDistance <= 11f && hit.transform.name == "PhysicsBlock")
+        if (Input.GetMouseButtonDown(0) && !beingCarried && hitDistance <= 11f && hit.transform != null && hit.transform.name == "PhysicsBlock")
         {
             hit.transform.GetComponent<Rigidbody>().isKinematic = true;
             hit.transform.parent = playerCam;
+            carried = hit.transform;
             beingCarried = true;
         }
 
@@ -39,24 +41,24 @@ public class ThrowObject : MonoBehaviour {
             // Any trigger contact while carrying makes the object let go on the next frame.
             if (touched)
             {
-                hit.transform.GetComponent<Rigidbody>().isKinematic = false;
-                hit.transform.parent = null;
+                carried.GetComponent<Rigidbody>().isKinematic = false;
+                carried.parent = null;
                 beingCarried = false;
                 touched = false;
             }
             if (Input.GetKeyDown(KeyCode.E))
             {
-                hit.transform.GetComponent<Rigidbody>().isKinematic = false;
-                hit.transform.parent = null;
+                carried.GetComponent<Rigidbody>().isKinematic = false;
+                carried.parent = null;
                 beingCarried = false;
                 // E throws the object along the camera forward, while the right mouse button only
                 // drops it.
-                hit.transform.GetComponent<Rigidbody>().AddForce(playerCam.forward * throwForce);
+                carried.GetComponent<Rigidbody>().AddForce(playerCam.forward * throwForce);
             }
             else if (Input.GetMouseButtonDown(1))
             {
-                hit.transform.GetComponent<Rigidbody>().isKinematic = false;
-                hit.transform.parent = null;
+                carried.GetComponent<Rigidbody>().isKinematic = false;
+                carried.parent = null;
                 beingCarried = false;
             }
         }

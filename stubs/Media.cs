@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's rendering, audio and animation (UnityEngine.Renderer,
 // MeshRenderer, Material, Shader, Sprite, CanvasGroup, AudioSource, AudioClip, Animation): no
-// picture and no sound; each sound played is printed as "[sound] CLIP VOLUME", each clip as
-// "[animation] OBJECT CLIP".
+// picture and no sound; each sound played is printed as "[sound] CLIP VOLUME" (with "loop" when
+// the source's clip repeats), each clip as "[animation] OBJECT CLIP".
 using System.Collections.Generic;
 using System.Globalization;
 
@@ -53,9 +53,13 @@ namespace UnityEngine
         public float volume { get; set; } = 1f;
         public bool mute { get; set; }
         public bool loop { get; set; }
+        public AudioClip clip { get; set; }
 
         public void PlayOneShot(AudioClip clip, float volumeScale = 1f) =>
             Engine.Print("[sound] " + clip.name + " " + volumeScale.ToString(CultureInfo.InvariantCulture) + (mute ? " muted" : ""));
+
+        public void Play() =>
+            Engine.Print("[sound] " + clip.name + " " + volume.ToString(CultureInfo.InvariantCulture) + (loop ? " loop" : "") + (mute ? " muted" : ""));
 
         public void Stop()
         {

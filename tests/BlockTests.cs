@@ -61,27 +61,25 @@ public class BlockTests
     {
         Boot("load 23", "wait 0.2");
         GameObject swap = Object("SwapBlock");
+        Assert.Equal("PhysicsBlock", swap.tag);
+        Assert.Equal(1f, swap.GetComponent<BoxCollider>().size.x);
+        Assert.NotNull(swap.GetComponent<Rigidbody>());
+        Assert.True(Object("physicsLight").activeSelf);
+
+        swap.GetComponent<PhysicsBlock>().PickUp(default);
+        Run("wait 5.1");
+        Assert.False(swap.GetComponent<PhysicsBlock>().isCarrying);
         Assert.Equal("JumpBlock", swap.tag);
         Assert.Equal("jump", swap.GetComponent<MeshRenderer>().material.name);
-        Assert.Equal(2.05f, swap.GetComponent<BoxCollider>().size.x);
+        Assert.Equal(2.35f, swap.GetComponent<BoxCollider>().size.y);
         Assert.Null(swap.GetComponent<Rigidbody>());
+        Assert.False(Object("physicsLight").activeSelf);
         Run("enter SwapBlock");
         Assert.Equal(14f, The<FirstPersonController>().m_JumpSpeed);
         Run("wait 5");
         Assert.Equal("PhysicsBlock", swap.tag);
         Assert.Equal(7f, The<FirstPersonController>().m_JumpSpeed);
         Assert.NotNull(swap.GetComponent<Rigidbody>());
-        Assert.True(Object("physicsLight").activeSelf);
-        Assert.Equal(1f, swap.GetComponent<BoxCollider>().size.x);
-
-        swap.GetComponent<PhysicsBlock>().PickUp(default);
-        Run("wait 5.1");
-        Assert.False(swap.GetComponent<PhysicsBlock>().isCarrying);
-        Assert.Equal("JumpBlock", swap.tag);
-        Assert.Null(swap.GetComponent<Rigidbody>());
-        Assert.False(Object("physicsLight").activeSelf);
-        Run("wait 5.2");
-        Assert.Equal("PhysicsBlock", swap.tag);
     }
 
     [Fact]
@@ -143,6 +141,13 @@ public class BlockTests
         block.transform.position = new Vector3(0, 0.8f, 2.5f);
         Run("press mouse0", "enter Coin by PlayerCamera", "wait 0.1");
         Assert.Null(block.transform.parent);
+
+        Run("press mouse0");
+        Object("Coin").transform.position = new Vector3(0, 0.8f, 1.5f);
+        Run("press mouse1");
+        Assert.Null(block.transform.parent);
+        Run("hold A", "wait 1", "release A", "press mouse0");
+        Assert.DoesNotContain("NullReferenceException", Output);
     }
 
     [Fact]

@@ -16,7 +16,7 @@ public class LevelTests
         Boot("load 2");
         Object("backgroundMusic").GetComponent<AudioSource>().mute = true;
         Run("wait 2.7");
-        Assert.Equal("00:03", Text("mainUI_timer"));
+        Assert.Equal("00:02", Text("mainUI_timer"));
         Assert.Equal("Total deaths: 0", Text("mainUI_totalDeaths"));
         Assert.Equal("0/1", Text("mainUI_totalCoins"));
         Assert.False(Object("backgroundMusic").GetComponent<AudioSource>().mute);
@@ -64,6 +64,12 @@ public class LevelTests
         Assert.Equal("00:01", PlayerPrefs.GetString("Level2BestTime"));
         Assert.Equal(0, PlayerPrefs.GetInt("Level2BestDeath"));
         Assert.Equal(2, PlayerPrefs.GetInt("Level2CurrentDeath"));
+
+        PlayerPrefs.SetFloat("Level2BestMinutes", 1);
+        PlayerPrefs.SetFloat("Level2BestSeconds", 0);
+        Run("load 3", "wait 2", "enter Coin", "enter Coin", "enter WinBlock");
+        Assert.Equal("00:02", PlayerPrefs.GetString("Level2BestTime"));
+        Assert.Equal(0f, PlayerPrefs.GetFloat("Level2BestMinutes"));
     }
 
     [Fact]

@@ -219,7 +219,7 @@ public class MenuTests
         Run("wait 2");
         Assert.False(Object("congratsUI").activeSelf);
         Assert.Equal(4, Output.Split("[scene] 0").Length);
-        Assert.Equal(3, Output.Split("[sound] winningBGMusic").Length);
+        Assert.Equal(3, Output.Split("[sound] winningBGMusic 1 loop").Length);
 
         PlayerPrefs.SetInt("JustWonDLC", 1);
         Run("load 0", "wait 0.1");
